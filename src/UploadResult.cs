@@ -1,0 +1,16 @@
+using System;
+
+namespace RetouchHelper
+{
+    /// <summary>
+    /// Extends HandleResult with the album the upload went into.
+    /// </summary>
+    public class UploadResult : HandleResult
+    {
+        /// <summary>
+        /// Not set by the constructor; stays null until assigned.
+        /// </summary>
+        public string AlbumID { get; set; }
+        public UploadResult(Int32 code, String msg) : base(code, msg) { }
+    }
+}
