@@ -1,13 +1,13 @@
 namespace RetouchHelper
 {
     /// <summary>
-    /// This is the result of a local operation. Code 1 means success, and any other value is an
+    /// This is the result of a local operation. Code 0 means success, and any other value is an
     /// error.
     /// </summary>
     public class HandleResult
     {
         /// <summary>
-        ///  结果码（1成功，其他错误）
+        ///  结果码（0成功，其他错误）
         /// </summary>
         public int Code { get; set; }
 
