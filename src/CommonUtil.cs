@@ -370,7 +370,7 @@ namespace RetouchHelper
         {
             param.tt = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             param.ct = 4;
-            param.cv = new Version(Application.ProductVersion).Major;
+            param.cv = typeof(CommonUtil).Assembly.GetName().Version.Major;
             try
             {
                 using (WebClient client = new WebClient())
