@@ -226,7 +226,7 @@ namespace RetouchHelper
             this.dgvAlbum.RowHeadersVisible = false;
             dataGridViewCellStyle4.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.dgvAlbum.RowsDefaultCellStyle = dataGridViewCellStyle4;
-            this.dgvAlbum.RowTemplate.Height = 23;
+            this.dgvAlbum.RowTemplate.Height = 33;
             this.dgvAlbum.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
             this.dgvAlbum.Size = new System.Drawing.Size(920, 275);
             this.dgvAlbum.TabIndex = 10;

@@ -52,12 +52,13 @@ namespace Upgrade
                 //覆盖程序文件
                 CopyFolder(Path.Combine(upgradePath, "RetouchHelper"), appPath, true);
 
-                //重新启动程序（Mono下通过改名的运行时启动）
+                //重新启动程序。Mono下通过改名的运行时启动，本程序也以这个名字运行，所以等本程序退出后再启动
                 string runtime = Path.Combine(appPath, "RetouchHelper");
                 string exe = Path.Combine(appPath, "RetouchHelper.exe");
                 if (File.Exists(runtime))
                 {
-                    Process.Start(new ProcessStartInfo(runtime, "\"" + exe + "\"") { UseShellExecute = false, WorkingDirectory = appPath });
+                    string command = string.Format("-c \"sleep 2; exec '{0}' '{1}'\"", runtime, exe);
+                    Process.Start(new ProcessStartInfo("/bin/sh", command) { UseShellExecute = false, WorkingDirectory = appPath });
                 }
                 else
                 {
