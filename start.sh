@@ -15,7 +15,8 @@ dotnet build stubs/RetouchServer/RetouchServer.csproj
 
 # 程序通过改名为 RetouchHelper 的 mono 运行时启动，这样“已经运行中”的检查能看到第二个实例
 out="$PWD/src/bin/Debug/net48"
-cp "$(readlink -f "$(command -v mono)")" "$out/RetouchHelper"
+# 运行中的副本不能覆盖（Text file busy），所以只在没有时复制
+[ -e "$out/RetouchHelper" ] || cp "$(readlink -f "$(command -v mono)")" "$out/RetouchHelper"
 
 mono stubs/RetouchServer/bin/Debug/net48/RetouchServer.exe 8090 stubs/RetouchServer/data &
 server=$!
@@ -23,6 +24,7 @@ trap 'kill $server' EXIT
 sleep 1
 
 export MONO_IOMAP=all
+export ALSA_CONFIG_PATH="$PWD/stubs/asound.conf"
 export PATH="$PWD/stubs:$PATH"
 run=""
 [ -n "${DISPLAY:-}" ] || run="xvfb-run -a"

@@ -231,6 +231,7 @@ namespace RetouchHelper
             this.dgvAlbum.Size = new System.Drawing.Size(920, 275);
             this.dgvAlbum.TabIndex = 10;
             this.dgvAlbum.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvAlbum_CellContentClick);
+            this.dgvAlbum.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dgvAlbum_DataBindingComplete);
             // 
             // tbErrorLog
             // 

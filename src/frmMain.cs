@@ -199,6 +199,16 @@ namespace RetouchHelper
             }
         }
 
+        //Mono 不把列的 UseColumnTextForLinkValue 复制到绑定生成的单元格，链接会没有文字、不能点击
+        private void dgvAlbum_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            foreach (DataGridViewRow row in this.dgvAlbum.Rows)
+            {
+                ((DataGridViewLinkCell)row.Cells["DownloadOpt"]).UseColumnTextForLinkValue = true;
+                ((DataGridViewLinkCell)row.Cells["AlbumRemove"]).UseColumnTextForLinkValue = true;
+            }
+        }
+
         //添加修图相册
         private void btnAddAlbum_Click(object sender, EventArgs e)
         {
@@ -572,6 +582,7 @@ namespace RetouchHelper
                 lstAlbum = null;
                 dictPhotographerFolder = null;
             }
+            this.dgvAlbum.DataSource = null;
         }
 
         //刷新表格

@@ -106,6 +106,7 @@ namespace RetouchHelper.Tests
 
             Assert.That(this.messages, Is.EqualTo(new[] { "确定要退出修图助手？" }));
             Assert.That(this.Albums, Is.Null);
+            Assert.That(this.Field<DataGridView>("dgvAlbum").Rows.Count, Is.EqualTo(0));
             Assert.That(CommonUtil.GetConfig().AutoLoginToken, Is.Null);
             Assert.That(CommonUtil.GetLoginUser(), Is.Not.Null);
         }
@@ -193,6 +194,7 @@ namespace RetouchHelper.Tests
             this.SignIn();
             this.AddAlbum("a1");
             this.AddAlbum("a2");
+            Assert.That(this.Field<DataGridView>("dgvAlbum").Rows[0].Cells["AlbumRemove"].FormattedValue, Is.EqualTo("移除"));
             this.SetField("runStatus", 1);
             this.Answer(DialogResult.OK);
             this.Call("dgvAlbum_CellContentClick", this.main, new DataGridViewCellEventArgs(10, 0));
