@@ -38,6 +38,8 @@ namespace RetouchHelper
         //上传线程
         private volatile bool isUpload = false;
         private System.Timers.Timer timerUpload;
+        //已上传但没能移到已上传文件夹的文件（路径和修改时间，上传结果）
+        private Dictionary<string, UploadResult> dictUploadedFile = new Dictionary<string, UploadResult>();
         //Callback函数
         private delegate void RefreshGridDelegate();
         private delegate void ShowErrorMsgDelegate(string msg);
@@ -887,12 +889,18 @@ namespace RetouchHelper
                 {
                     // A failed item goes back to the tail while ErrorCount is below 3. That gives
                     // 4 attempts in all: the first try plus retries at counts 0, 1 and 2. Every
-                    // failure is reported, including the last, after which the item is dropped.
+                    // failure is reported, including the last, after which the item is dropped
+                    // and taken off the pending count.
                     if (photo.ErrorCount < 3)
                     {
                         //小于3次，放回队列尾部
                         photo.ErrorCount++;
                         queueDownload.Enqueue(photo);
+                    }
+                    else
+                    {
+                        album.UnDownloadQty--;
+                        this.RefreshUnDownloadQty();
                     }
                     string photoType = "直播图";
                     if (photo.IsOrigi)
@@ -1056,7 +1064,14 @@ namespace RetouchHelper
                     continue;
                 }
 
-                UploadResult result = CommonUtil.UploadPhoto(albumId, file.Name, file.FullName, file.Extension);
+                //已上传但上次没能移走的文件只重试移动，不再上传和计数；修改过的文件重新上传
+                string fileKey = file.FullName + "|" + file.LastWriteTime.Ticks;
+                UploadResult result;
+                bool isUploaded = this.dictUploadedFile.TryGetValue(fileKey, out result);
+                if (!isUploaded)
+                {
+                    result = CommonUtil.UploadPhoto(albumId, file.Name, file.FullName, file.Extension);
+                }
                 if (result.Code == 0)
                 {
                     // The album comes from the upload result. If it is not found, the file goes
@@ -1084,14 +1099,16 @@ namespace RetouchHelper
                             System.Threading.Thread.Sleep(200);
                         }
                         file.MoveTo(destFile);
+                        this.dictUploadedFile.Remove(fileKey);
                     }
                     catch (Exception ex1)
                     {
-                        //这一行移动失败无影响，会在下一次调度的时候重试
+                        //移动失败时记下上传结果，下一次调度只重试移动
                         CommonUtil.WriteErrorLog(ex1);
+                        this.dictUploadedFile[fileKey] = result;
                     }
 
-                    if (album != null)
+                    if (album != null && !isUploaded)
                     {
                         album.UploadQty++;
                         this.RefreshUploadQty();
