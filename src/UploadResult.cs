@@ -1,5 +1,3 @@
-using System;
-
 namespace RetouchHelper
 {
     /// <summary>
@@ -11,6 +9,6 @@ namespace RetouchHelper
         /// Not set by the constructor; stays null until assigned.
         /// </summary>
         public string AlbumID { get; set; }
-        public UploadResult(Int32 code, String msg) : base(code, msg) { }
+        public UploadResult(int code, string msg) : base(code, msg) { }
     }
 }

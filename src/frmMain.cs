@@ -324,7 +324,7 @@ namespace RetouchHelper
             {
                 album.UnDownloadQty = 0;
             }
-            this.dgvAlbum.InvalidateColumn(7);
+            this.dgvAlbum.InvalidateColumn(this.AlbumUnDownloadQty.Index);
 
             this.picStart.Visible = false;
             this.picStop.Visible = true;
@@ -460,14 +460,15 @@ namespace RetouchHelper
             // Codes 21–23 mean the login is no longer valid. The whole run stops, and the message
             // goes to the error list instead of a dialog box. Callers get default(T) (null for
             // lists) for any non-zero code.
-            if (result.Code == 21 || result.Code == 22 || result.Code == 23)
+            if (result.Code == (int)ApiResCode.TokenExpired || result.Code == (int)ApiResCode.NotLogin
+                || result.Code == (int)ApiResCode.LoginError)
             {
                 //Token 过期、未登录、登录信息有误、
                 this.Stop(3, false);
                 ShowErrorMsg(result.Msg);
                 return default(T);
             }
-            else if (result.Code != 0)
+            else if (result.Code != (int)ApiResCode.Success)
             {
                 ShowErrorMsg(result.Msg);
                 return default(T);
@@ -1153,22 +1154,20 @@ namespace RetouchHelper
         //刷新待下载张数
         private void InvokeRefreshUnDownloadQty()
         {
-            // These indices follow the column order set in the designer: 7 = pending, 8 =
-            // downloaded, 9 = uploaded. Reordering the columns breaks them.
-            this.dgvAlbum.InvalidateColumn(7);
+            this.dgvAlbum.InvalidateColumn(this.AlbumUnDownloadQty.Index);
         }
 
         //刷新已下载张数
         private void InvokeRefreshDownloadQty()
         {
-            this.dgvAlbum.InvalidateColumn(7);
-            this.dgvAlbum.InvalidateColumn(8);
+            this.dgvAlbum.InvalidateColumn(this.AlbumUnDownloadQty.Index);
+            this.dgvAlbum.InvalidateColumn(this.AlbumDownloadQty.Index);
         }
 
         //刷新已上传张数
         private void InvokeRefreshUploadQty()
         {
-            this.dgvAlbum.InvalidateColumn(9);
+            this.dgvAlbum.InvalidateColumn(this.AlbumUploadQty.Index);
         }
 
         //执行显示错误消息
