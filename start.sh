@@ -4,7 +4,7 @@
 set -e
 cd "$(dirname "$0")"
 missing=""
-for p in mono-devel libmono-system-windows-forms4.0-cil xvfb xauth; do
+for p in mono-devel libmono-system-windows-forms4.0-cil xvfb xauth procps; do
     dpkg -s "$p" >/dev/null 2>&1 || missing="$missing $p"
 done
 if [ -n "$missing" ]; then
@@ -29,3 +29,7 @@ export PATH="$PWD/stubs:$PATH"
 run=""
 [ -n "${DISPLAY:-}" ] || run="xvfb-run -a"
 $run "$out/RetouchHelper" "$out/RetouchHelper.exe"
+# 升级时程序先退出，升级程序下载升级包后再重新启动程序，所以等它们都结束后再停止服务端替身
+if pgrep -f "$out/Upgrade/Upgrade.exe" >/dev/null; then
+    while pgrep -f "$out/RetouchHelper" >/dev/null; do sleep 1; done
+fi
